@@ -11,11 +11,11 @@ namespace DrawMethod_BGGBy
         {
             return (
                 new string[] { "BGGBy" },
-                this.DoIt
+                this.Draw
             );
         }
 
-        void DoIt(Dictionary<string, string> s, Dictionary<string, double> d, List<ulong> tempIds)
+        void Draw(Dictionary<string, string> s, Dictionary<string, double> d, List<ulong> tempIds)
         {
             // With no numeric values, build the road and return; otherwise the key lookups below
             // would throw KeyNotFoundException.
